@@ -56,8 +56,6 @@ namespace VacuumShaders.Inception
         /// </summary>
         void Start()
 		{
-			meshBoundScale = 10;
-
 			meshFilter = GetComponent<MeshFilter>();
 			skinnedMeshRenderer = GetComponent<SkinnedMeshRenderer>();
 
@@ -78,9 +76,9 @@ namespace VacuumShaders.Inception
 				this.enabled = false;
 			}
 	
-			// Both start equal, so Update keeps the original bounds until the scale moves away
-			// from 1.
-			meshBoundScale = currentMeshBoundScale = 1;
+			// The given scale applies on the first Update; a scale of 1 keeps the original
+			// bounds.
+			currentMeshBoundScale = 1;
 		}
 	}
 }
