@@ -13,7 +13,11 @@ namespace UnityEngine
 
 	public record struct Bounds(Vector3 center, Vector3 size);
 
-	public class Mesh { public Bounds bounds; }
+	public record Mesh(Bounds vertexBounds)
+	{
+		public Bounds bounds = vertexBounds;
+		public void RecalculateBounds() => bounds = vertexBounds;
+	}
 
 	public class Material
 	{
@@ -49,7 +53,7 @@ namespace UnityEngine
 		public void SendMessage(string methodName)
 		{
 			foreach (var behaviour in components.OfType<MonoBehaviour>().Where(b => b.enabled))
-				behaviour.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(behaviour, null);
+				behaviour.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(behaviour, null);
 		}
 	}
 
@@ -69,7 +73,7 @@ namespace UnityEngine
 	{
 		Mesh copy;
 		public Mesh sharedMesh;
-		public Mesh mesh => copy ??= sharedMesh = new Mesh { bounds = sharedMesh.bounds };
+		public Mesh mesh => copy ??= sharedMesh = sharedMesh with { };
 	}
 }
 

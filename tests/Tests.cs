@@ -11,8 +11,9 @@ public class Tests
 	{
 		var scaler = gameObject.AddComponent<MeshBoundScaler>();
 		scaler.meshBoundScale = 3;
-		gameObject.SendMessage("Start");
-		gameObject.SendMessage("Update");
+		// Start again, as on a scene load.
+		foreach (var message in "Start Update Start Update".Split())
+			gameObject.SendMessage(message);
 		return scaler;
 	}
 
@@ -34,7 +35,7 @@ public class Tests
 	{
 		Application.isPlaying = isPlaying;
 		var gameObject = new GameObject("Filtered");
-		var asset = gameObject.AddComponent<MeshFilter>().sharedMesh = new Mesh { bounds = Original };
+		var asset = gameObject.AddComponent<MeshFilter>().sharedMesh = new Mesh(Original);
 		Scale(gameObject);
 		Assert.Equal(Scaled, gameObject.GetComponent<MeshFilter>().sharedMesh.bounds);
 		Assert.Equal(isPlaying ? Original : Scaled, asset.bounds);
@@ -44,7 +45,7 @@ public class Tests
 	public void SkinnedMeshBoundsScale()
 	{
 		var gameObject = new GameObject("Skinned");
-		var mesh = gameObject.AddComponent<SkinnedMeshRenderer>().sharedMesh = new Mesh { bounds = Original };
+		var mesh = gameObject.AddComponent<SkinnedMeshRenderer>().sharedMesh = new Mesh(Original);
 		Scale(gameObject);
 		Assert.Equal(Scaled, mesh.bounds);
 	}

@@ -62,11 +62,13 @@ namespace VacuumShaders.Inception
 			if(meshFilter != null && meshFilter.sharedMesh != null)
 			{
 				bIsSkinned = false;
+				meshFilter.sharedMesh.RecalculateBounds();
 				origMeshBoundSize = meshFilter.sharedMesh.bounds.size;
 			}
 			else if( skinnedMeshRenderer != null && skinnedMeshRenderer.sharedMesh != null )
 			{
 				bIsSkinned = true;
+				skinnedMeshRenderer.sharedMesh.RecalculateBounds();
 				origMeshBoundSize = skinnedMeshRenderer.sharedMesh.bounds.size;
 			}
 			else
