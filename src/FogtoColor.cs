@@ -5,9 +5,8 @@ using UnityEngine.Advertisements;
 public class FogtoColor : MonoBehaviour {
 	// Use this for initialization
 	void OnEnable () {
-		Color COL = RenderSettings.fogColor;
 		// Changes the shared material, so every renderer using it gets this rim colour.
-		GetComponent<Renderer>().sharedMaterial.SetColor("_RimColor", COL);
+		GetComponent<Renderer>().sharedMaterial.SetColor("_RimColor", RenderSettings.fogColor);
 	}
 	
 	// Update is called once per frame
